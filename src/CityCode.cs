@@ -35,10 +35,9 @@ namespace 查找qq
             else
             {
 
-                tempCode = priBox.SelectedIndex;
                 // Maps the dropdown position to the province code. For example, index 1 is 北京 and
                 // gives 11.
-                tempCode = getProvince().pro_code[tempCode];
+                tempCode = getProvince().pro_code[priBox.SelectedIndex];
                 // The range 1..106 covers every code in the province table. Code 0 ("--") was
                 // already handled by the text check above.
                 if (tempCode <= 106 && tempCode > 0)
@@ -84,7 +83,7 @@ namespace 查找qq
                 int comma = tempProvince[i].IndexOf(",");
                 if (comma != -1)
                 {
-                    tempProvinceCode[i] = Convert.ToInt32((tempProvince[i].Substring(comma + 1)));
+                    tempProvinceCode[i] = Convert.ToInt32(tempProvince[i].Substring(comma + 1));
                     // The name is cut at the comma only after the code has been read from the same
                     // string.
                     tempProvince[i] = tempProvince[i].Substring(0, comma);
@@ -101,7 +100,6 @@ namespace 查找qq
         /// </summary>
         public GetCode GetCity()
         {
-            GetCode theStruct = new GetCode();
             // Region labels such as "北京: " sit outside the brackets. GetMidKey keeps only the text
             // before each "]", so the labels never reach the result. Entries written without a
             // space after the comma, like "[板桥,7108]", parse the same way.
@@ -116,7 +114,7 @@ namespace 查找qq
                 int comma = tempProvince[i].IndexOf(",");
                 if (comma != -1)
                 {
-                    tempProvinceCode[i] = Convert.ToInt32((tempProvince[i].Substring(comma + 1)));
+                    tempProvinceCode[i] = Convert.ToInt32(tempProvince[i].Substring(comma + 1));
                     tempProvince[i] = tempProvince[i].Substring(0, comma);
                 }
             }

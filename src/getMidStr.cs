@@ -56,10 +56,7 @@ namespace 查找qq
                         midStrList.Add(temp + symbols);
                 }
             }
-            string[] midStrGroup1 = new string[midStrList.Count];
-            midStrList.CopyTo(midStrGroup1, 0);
-            temp = string.Join("", midStrGroup1);
-            return temp;
+            return string.Join("", midStrList);
         }
     }
 }
